@@ -1,0 +1,6 @@
+namespace Cyvavio.Assets {
+  public enum AssetBundleNames {
+    prefabs,
+    sprites
+  }
+}
