@@ -5,7 +5,7 @@ namespace Cyvavio.Build {
   public class BuildKeyConstants {
     public const string kAssetsPrefKey = "AssetsDefinitionPreference";
     public const string kSDAssetsValueKey = "SD";
-    public const string kHDAssetsValueKey = "DD";
+    public const string kHDAssetsValueKey = "HD";
     public const string kUHDAssetsValueKey = "UHD";
   }
 }
