@@ -37,7 +37,7 @@ namespace Cyvavio.Assets {
     /// Asynchronous: the callback runs later, when AssetBundleManager hands back the loaded asset.
     /// </summary>
     public void LoadAssetData(Action<T> dataLoadedCallback) {
-      AssetBundleManager.Instance.LoadAssetAsync<T>(AssetBundle, _AssetDataName, dataInstance => { dataLoadedCallback(dataInstance); });
+      AssetBundleManager.Instance.LoadAssetAsync<T>(AssetBundle, _AssetDataName, dataLoadedCallback);
     }
 
     public override string ToString() {
