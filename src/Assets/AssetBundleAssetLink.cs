@@ -17,13 +17,9 @@ namespace Cyvavio.Assets {
     /// </summary>
     public string AssetBundle {
       get {
-        string bundle;
-        {
-          // Parsed again on every read; throws if the stored name is not an AssetBundleNames
-          // member.
-          var enumValue = _AssetBundle.Value;
-          bundle = enumValue.ToString();
-        }
+        // Parsed again on every read; throws if the stored name is not an AssetBundleNames
+        // member.
+        string bundle = _AssetBundle.Value.ToString();
 
         string variant = string.Empty;
         if (!string.IsNullOrEmpty(_DefaultAssetBundleVariant)) {
